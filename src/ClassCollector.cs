@@ -1,0 +1,587 @@
+using log4net;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using ServiceStack.Text;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PicoGW_UI
+{
+    class PacketManager : IDisposable
+    {
+        private List<RxpkInfo> _allPackets;
+        private List<RxpkInfo> _filterPackets;
+        private List<StatInfo> _statPackets;
+        private StreamWriter CsvStat = null;
+        private StreamWriter CsvPacket = null;
+        private StreamWriter CsvPacketFiltrer = null;
+        public string directory;
+        public bool SaveRunning;
+        public DateTime date;
+        public int counter;
+        public bool counterIsStarted;
+        public Filter filter;
+
+        public PacketManager()
+        {
+            _allPackets = new List<RxpkInfo>();
+            _filterPackets = new List<RxpkInfo>();
+            _statPackets = new List<StatInfo>();
+            counterIsStarted = false;
+            SaveRunning = false;
+
+            filter = new Filter();
+            filter.Chan = string.Empty;
+            filter.Modu = string.Empty;
+            filter.CodeRate = string.Empty;
+            filter.MacDevice = string.Empty;
+            filter.DataPayload = string.Empty;
+            filter.CrcDisabled = string.Empty;
+            filter.CrcError = string.Empty;
+            filter.CrcValid = string.Empty;
+            filter.SF = -1;
+            filter.BW = -1;
+            filter.Size = 0;
+        }
+
+        public List<RxpkInfo> Packets
+        {
+            get { return _allPackets; }
+        }
+
+        public List<RxpkInfo> FiltredPackets
+        {
+            get { return _filterPackets; }
+        }
+
+        /// <summary>
+        /// This only clears the in-memory lists. Open CSV writers stay open until
+        /// StopSaving_CloseFile is called.
+        /// </summary>
+        public void Dispose()
+        {
+            _allPackets.Clear();
+            _filterPackets.Clear();
+            _statPackets.Clear();
+        }
+
+        public void AddPackets(List<RxpkInfo> pkts)
+        {
+            _allPackets.AddRange(pkts);
+
+            if(SaveRunning)
+            {
+                var val = pkts.Where(p => p.DeviceAddress != null).ToList();
+                if (val.Count != 0) AddPacketToFile(val);
+            }
+
+            // RemoveRange drops pkts.Count items from the front. Once the list exceeds the limit,
+            // it stays about one batch above it rather than being trimmed back down to the limit.
+            if (_allPackets.Count > Properties.Settings.Default.LimitAnotherPacketShow)
+                _allPackets.RemoveRange(0, pkts.Count);
+
+        }
+
+        public void AddStatPacket(StatInfo pkt)
+        {
+            _statPackets.Add(pkt);
+
+            if (SaveRunning)
+            {
+                AddStatPacketToFile(pkt);
+            }
+
+            if (_statPackets.Count > Properties.Settings.Default.LimitStatPacketShow)
+            {
+                _statPackets.RemoveAt(0);
+            }
+        }
+
+        public void ClearFilterPackets()
+        {
+            _filterPackets.Clear();
+        }
+
+        //Apply Actual Filter and Return List with this Filters
+        public List<RxpkInfo> ApplyFiltrer(List<RxpkInfo> pkts)
+        {
+            List<RxpkInfo> FilterPkts = new List<RxpkInfo>();
+            var _boolPacket = new List<bool>();
+
+            foreach (RxpkInfo pt in pkts)
+            {
+                _boolPacket.Clear();
+
+                if (pt.DeviceAddress != null)
+                {
+                    if (pt._codr != null && filter.CodeRate != null && filter.CodeRate != string.Empty)
+                    {
+                        bool boolCodeRate = false;
+                        if (pt._codr == filter.CodeRate)
+                            boolCodeRate = true;
+                        _boolPacket.Add(boolCodeRate);
+                    }
+
+                    if (pt._chan.ToString() != null && filter.Chan != null && filter.Chan != string.Empty)
+                    {
+                        bool boolChan = false;
+                        if (pt._chan.ToString() == filter.Chan)
+                            boolChan = true;
+                        _boolPacket.Add(boolChan);
+                    }
+
+                    if (pt._modu != null && filter.Modu != null && filter.Modu != string.Empty)
+                    {
+                        bool boolmodu = false;
+                        if (pt._modu == filter.Modu)
+                            boolmodu = true;
+                        _boolPacket.Add(boolmodu);
+                    }
+
+                    if (pt._freq.ToString() != null && filter.Freq != null && filter.Freq != string.Empty)
+                    {
+                        bool boolFreq = false;
+                        if (pt._freq.ToString() == filter.Freq)
+                            boolFreq = true;
+                        _boolPacket.Add(boolFreq);
+                    }
+
+                    if (pt._size.ToString() != null && null != filter.Size.ToString() && filter.Size != 0)
+                    {
+                        bool boolSize = false;
+                        if (pt._size == filter.Size)
+                            boolSize = true;
+                        _boolPacket.Add(boolSize);
+                    }
+
+                    if (pt._datr.ToString() != null && null != filter.SF.ToString() && filter.SF != -1)
+                    {
+                        bool boolSF = false;
+                        if (pt._datr.Contains(filter.SF.ToString()))
+                            boolSF = true;
+                        _boolPacket.Add(boolSF);
+                    }
+                    // The BW criterion is skipped when the modulation filter is "FSK". Both SF and
+                    // BW are substring tests on _datr, so SF 1 also matches a datr containing "12"
+                    // or "125".
+                    if (pt._datr.ToString() != null && null != filter.BW.ToString() && filter.BW != -1 && filter.Modu != "FSK")
+                    {
+                        bool boolBW = false;
+                        if (pt._datr.Contains(filter.BW.ToString()))
+                            boolBW = true;
+                        _boolPacket.Add(boolBW);
+                    }
+                    
+                    if (pt.DeviceAddress.ToString() != null && filter.MacDevice != null && filter.MacDevice != string.Empty)
+                    {
+                        bool boolDevAdd = false;
+                        if (pt.DeviceAddress == filter.MacDevice)
+                            boolDevAdd = true;
+                        _boolPacket.Add(boolDevAdd);
+                    }
+
+                    if (pt.Payload.ToString() != null && filter.DataPayload != null && filter.DataPayload != string.Empty)
+                    {
+                        bool boolDataPayload = false;
+                        if (pt.Payload.Contains(filter.DataPayload))
+                            boolDataPayload = true;
+                        _boolPacket.Add(boolDataPayload);
+                    }
+
+                    if(pt._stat.ToString() != null && filter.CrcValid != null && filter.CrcValid != string.Empty)
+                    {
+                        bool boolCrcValid = false;
+                        // A CRC criterion matches only when its filter string is exactly "true".
+                        // Any other non-empty value rejects every packet. Several CRC criteria set
+                        // together require _stat to equal several values at once, so nothing
+                        // passes.
+                        if (pt._stat == 1 && filter.CrcValid == "true")
+                            boolCrcValid = true;
+                        _boolPacket.Add(boolCrcValid);
+                    }
+
+                    if (pt._stat.ToString() != null && filter.CrcError != null && filter.CrcError != string.Empty)
+                    {
+                        bool boolCrcError = false;
+                        if (pt._stat == -1 && filter.CrcError == "true")
+                            boolCrcError = true;
+                        _boolPacket.Add(boolCrcError);
+                    }
+
+                    if (pt._stat.ToString() != null && filter.CrcDisabled != null && filter.CrcDisabled != string.Empty)
+                    {
+                        bool boolCrcDisabled = false;
+                        if (pt._stat == 0 && filter.CrcDisabled == "true")
+                            boolCrcDisabled = true;
+                        _boolPacket.Add(boolCrcDisabled);
+                    }
+
+                }
+
+                // A packet matches only if at least one filter criterion is active and every
+                // active criterion holds. With all criteria unset, nothing matches and the result
+                // is empty.
+                if (_boolPacket.Count > 0 && !_boolPacket.Contains(false))
+                {
+                    _filterPackets.Add(pt);
+
+                    // The retained filtered list is capped one item at a time, while FilterPkts,
+                    // the list returned for this call, is not capped.
+                    if (_filterPackets.Count > Properties.Settings.Default.LimitAnotherPacketShow)
+                        _filterPackets.RemoveRange(0, 1);
+
+                    FilterPkts.Add(pt);
+                    counter++;
+                }
+
+            }
+
+            // The file is written only if the retained filtered list is non-empty, even when this
+            // call matched nothing; the CSV writer then receives an empty list.
+            if(SaveRunning && _filterPackets.Count > 0) AddFilterPacketToFile(FilterPkts);
+            return FilterPkts;
+        }
+
+        private void AddPacketToFile(List<RxpkInfo> packetList)
+        {
+            var FileDirectory = Path.Combine(directory, "LOG");
+            var FileName = "PicoGw_" + date.ToString("dd-MM-yyyy_HH_mm") + ".csv";
+            var create = false;
+
+            Directory.CreateDirectory(FileDirectory);
+            FileDirectory = Path.Combine(FileDirectory, FileName);
+            if (!File.Exists(FileDirectory))
+                create = true;
+
+
+            try
+            {
+                // CsvConfig is global ServiceStack state, so this sets the delimiter for every CSV
+                // serialization in the process.
+                CsvConfig.ItemSeperatorString = Properties.Settings.Default.CsvDelimiter;
+                var str_file = CsvSerializer.SerializeToCsv(packetList);
+                // The trailing line break is removed because WriteLine adds one. If the serialized
+                // text has no "\r\n", LastIndexOf returns -1, Remove throws, and the catch shows
+                // the access-denied message.
+                str_file = str_file.Remove(str_file.LastIndexOf("\r\n"));
+
+                // The writer is opened once and reused until StopSaving_CloseFile. Its path is
+                // fixed when it opens, so later changes to directory or date do not affect it
+                // until it is closed.
+                if (CsvPacket == null)
+                {
+                    CsvPacket = new StreamWriter(FileDirectory, true);
+                    CsvPacket.AutoFlush = true;
+                }
+
+                // The header row is written only when the file did not exist before this call. For
+                // an existing file, the first line is stripped. If there is a header but no rows,
+                // nothing is written.
+                if (!create)
+                {
+                    var indx = str_file.IndexOf("\r\n");
+                    if (indx != -1)
+                    {
+                        str_file = str_file.Substring(indx + 2);
+                        CsvPacket.WriteLine(str_file);
+                    }                    
+                }
+                else
+                    CsvPacket.WriteLine(str_file);
+                
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(Properties.Settings.Default.AccessDeniedLog, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Console.WriteLine(e.ToString());
+            }
+
+        }
+
+        private void AddStatPacketToFile(StatInfo packetList)
+        {
+            var FileDirectory = Path.Combine(directory, "LOG");
+            var FileName = "PicoGw_Stats_" + date.ToString("dd-MM-yyyy_HH_mm") + ".csv";
+            var create = false;
+
+            Directory.CreateDirectory(FileDirectory);
+            FileDirectory = Path.Combine(FileDirectory, FileName);            
+            if (!File.Exists(FileDirectory))
+                create = true;
+
+            try
+            {
+                CsvConfig.ItemSeperatorString = Properties.Settings.Default.CsvDelimiter;
+                // A single StatInfo goes through SerializeToString, so the header-stripping logic
+                // below depends on that output having a header line followed by a row.
+                var str_file = CsvSerializer.SerializeToString(packetList);
+                str_file = str_file.Remove(str_file.LastIndexOf("\r\n"));
+
+                if (CsvStat == null)
+                {
+                    CsvStat = new StreamWriter(FileDirectory, true);
+                    CsvStat.AutoFlush = true;
+                }
+
+                if (!create)
+                {
+                    var indx = str_file.IndexOf("\r\n");
+                    if (indx != -1)
+                    {
+                        str_file = str_file.Substring(indx + 2);
+                        CsvStat.WriteLine(str_file);
+                    }
+                }
+                else
+                    CsvStat.WriteLine(str_file);
+
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(Properties.Settings.Default.AccessDeniedLog, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Console.WriteLine(e.ToString());
+            }
+        }
+
+        private string removeHeaderLine(string str)
+        {
+            return string.Empty;
+        }
+
+        private void AddFilterPacketToFile(List<RxpkInfo> packetList)
+        {
+            var FileDirectory = Path.Combine(directory, "LOG");
+            var FileName = "PicoGw_Filtred_" + date.ToString("dd-MM-yyyy_HH_mm") + ".csv";
+            var create = false;
+
+
+            Directory.CreateDirectory(FileDirectory);
+            FileDirectory = Path.Combine(FileDirectory, FileName);
+            if (!File.Exists(FileDirectory))
+                create = true;
+
+            try
+            {
+                CsvConfig.ItemSeperatorString = Properties.Settings.Default.CsvDelimiter;
+                var str_file = CsvSerializer.SerializeToCsv(packetList);
+                str_file = str_file.Remove(str_file.LastIndexOf("\r\n"));
+
+                if (CsvPacketFiltrer == null)
+                {
+                    CsvPacketFiltrer = new StreamWriter(FileDirectory, true);
+                    CsvPacketFiltrer.AutoFlush = true;
+                }
+
+                if (!create)
+                {
+                    var indx = str_file.IndexOf("\r\n");
+                    if (indx != -1)
+                    {
+                        str_file = str_file.Substring(indx + 2);
+                        CsvPacketFiltrer.WriteLine(str_file);
+                    }
+                }
+                else
+                    CsvPacketFiltrer.WriteLine(str_file);
+
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(Properties.Settings.Default.AccessDeniedLog, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Console.WriteLine(e.ToString());
+            }
+
+        }
+
+        public void StopSaving_CloseFile()
+        {
+            if (CsvPacket != null)
+            {
+                CsvPacket.Close();
+                CsvPacket.Dispose();
+                CsvPacket = null;
+            }
+
+            if (CsvPacketFiltrer != null)
+            {
+                CsvPacketFiltrer.Close();
+                CsvPacketFiltrer.Dispose();
+                CsvPacketFiltrer = null;
+            }
+
+            if (CsvStat != null)
+            {
+                CsvStat.Close();
+                CsvStat.Dispose();
+                CsvStat = null;
+            }
+        }
+
+
+    }
+
+    class Unsubscriber<ReceivedPacketInfo> : IDisposable
+    {
+        private List<IPacketObserver<ReceivedPacketInfo>> _observers;
+        private IPacketObserver<ReceivedPacketInfo> _observer;
+
+        internal Unsubscriber(List<IPacketObserver<ReceivedPacketInfo>> observers, IPacketObserver<ReceivedPacketInfo> observer)
+        {
+            this._observers = observers;
+            this._observer = observer;
+        }
+
+        public void Dispose()
+        {
+            // Removing from the shared list invalidates a foreach that is currently notifying
+            // observers, so disposing the subscription from inside a callback throws.
+            if (_observers.Contains(_observer))
+                _observers.Remove(_observer);
+        }
+    }
+
+    public class PacketObservable : IPacketObservable<ReceivedPacketInfo>
+    {
+        private List<IPacketObserver<ReceivedPacketInfo>> observers;
+
+        public PacketObservable()
+        {
+            observers = new List<IPacketObserver<ReceivedPacketInfo>>();
+        }
+
+        public IDisposable Subscribe(IPacketObserver<ReceivedPacketInfo> observer)
+        {
+            // A duplicate subscription is not added again, but it still gets its own Unsubscriber,
+            // and disposing either one removes the observer.
+            if (!observers.Contains(observer))
+                observers.Add(observer);
+            return new Unsubscriber<ReceivedPacketInfo>(observers, observer);
+        }
+
+        public void PktForwarderstopped()
+        {
+            // Observers are completed and then all removed; the Unsubscriber handles handed out
+            // earlier become no-ops.
+            foreach (var observer in observers)
+                observer.OnCompleted();
+                
+            observers.Clear();
+        }
+
+        public void DeserializeAndNotify(byte[] data)
+        {
+            if (data != null)
+            {
+                // data[0] and data[3] are read before the try, so a datagram shorter than 4 bytes
+                // throws here and observers get no error notification; a non-null empty array also
+                // fails here.
+                var VERSION_INDEX = data[0];
+                var PUSH_DATA_IDENTIFIER_INDEX = data[3];
+                var GatewayMacAdress = string.Empty;
+                var Json = string.Empty;
+
+                try
+                {
+                    ReceivedPacketInfo _text = new ReceivedPacketInfo();
+
+                    if (data[3] == 0)
+                    {
+                        for (int i = 4; i < 12; i++) GatewayMacAdress += data[i].ToString("X2");
+                        // In the 0 branch, bytes 4..11 are the 8-byte gateway identifier, rendered
+                        // as 16 uppercase hex characters, and the JSON starts at offset 12. In the
+                        // 3 branch there is no identifier, so the JSON starts at offset 4 and
+                        // GatewayMacAdress stays empty.
+                        Json = Encoding.ASCII.GetString(data, 12, data.Length - 12);
+                    }
+                    else if (data[3] == 3) Json = Encoding.ASCII.GetString(data, 4, data.Length - 4);
+
+                    // For any identifier other than 0 or 3, Json stays empty and the deserialized
+                    // result is not a packet object, so the property accesses below throw and
+                    // observers receive the error Result instead of OnNext.
+                    _text = JsonConvert.DeserializeObject<ReceivedPacketInfo>(Json);
+
+                    //Filling Gateway Specific Info
+                    if (_text._stat != null)
+                    {
+                        _text._stat.PacketData = Json;
+                        _text._stat.Protocol_version = VERSION_INDEX;
+                        _text._stat.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
+                        _text._stat.GwMacAddress = GatewayMacAdress;
+                    }
+                    if (_text._txpk != null)
+                    {
+                        _text._txpk.PacketData = Json;
+                        _text._txpk.Protocol_version = VERSION_INDEX;
+                        _text._txpk.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
+                    }
+                    //Filling Specific Info from rx_pk packet data
+                    if (_text._rxpk != null)
+                    {
+                        foreach (RxpkInfo rxp in _text._rxpk)
+                        {
+                            rxp.PacketData = Json;
+                            rxp.Protocol_version = VERSION_INDEX;
+                            rxp.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
+                            rxp.GwMacAddress = GatewayMacAdress;
+                            // An invalid base64 _data throws FormatException, which aborts the
+                            // whole datagram, so packets earlier in the same rxpk array are not
+                            // delivered either.
+                            byte[] data_payload = Convert.FromBase64String(rxp._data);
+                            StringBuilder hex = new StringBuilder(data_payload.Length * 2);
+                            foreach (byte b in data_payload) hex.AppendFormat("{0:X2}", b);
+                            rxp.Payload = hex.ToString();
+                            // Payloads of 8 bytes or fewer leave DeviceAddress null, which
+                            // excludes those packets from both the file log and filtering.
+                            if (data_payload.Length > 8)
+                            {
+                                // Payload bytes 1..4 form a little-endian 32-bit address, e.g.
+                                // bytes 01 02 03 04 give 0x04030201, printed as "04030201"; byte 0
+                                // and byte 5 are skipped.
+                                int dev_add = data_payload[1];
+                                dev_add |= data_payload[2] << 8;
+                                dev_add |= data_payload[3] << 16;
+                                dev_add |= data_payload[4] << 24;
+                                // Bytes 6..7 form a little-endian 16-bit counter, e.g. 0A 01 gives
+                                // 266.
+                                int frame_count = data_payload[6];
+                                frame_count |= data_payload[7] << 8;
+                                rxp.DeviceAddress = dev_add.ToString("X8");
+                                rxp.FrameCounter = frame_count;
+                            }
+
+                        }
+                    }
+
+                    foreach (var observer in observers)
+                        observer.OnNext(_text);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.ToString());
+                    Result _res = new Result { type = EnumTypeResult.Error, message = "An error occured during packet reception.\n" };
+
+                    foreach (var observer in observers)
+                        observer.Notify(_res);
+                }
+            }
+        }
+
+
+        public void ErrorObserver(Exception err)
+        {
+            foreach (IPacketObserver<ReceivedPacketInfo> ob in observers)
+                ob.OnError(err);
+        }
+
+        public void NotifyObserver(Result message)
+        {
+            foreach (IPacketObserver<ReceivedPacketInfo> ob in observers)
+                ob.Notify(message);
+        }
+    }
+
+
+}
