@@ -583,5 +583,16 @@ namespace PicoGW_UI
         }
     }
 
+    public interface IPacketObserver<T>
+    {
+        void OnNext(T value);
+        void OnError(Exception error);
+        void OnCompleted();
+        void Notify(Result result);
+    }
 
+    public interface IPacketObservable<T>
+    {
+        IDisposable Subscribe(IPacketObserver<T> observer);
+    }
 }

@@ -32,4 +32,32 @@ namespace PicoGW_UI
                 observer.OnDeviceChange(device);
         }
     }
+
+    public interface IDeviceObserver<T>
+    {
+        void OnDeviceChange(T device);
+    }
+
+    public interface IDeviceObservable<T>
+    {
+        System.IDisposable Subscribe(IDeviceObserver<T> observer);
+    }
+
+    class DeviceUnsubscriber<T> : System.IDisposable
+    {
+        private List<IDeviceObserver<T>> _observers;
+        private IDeviceObserver<T> _observer;
+
+        internal DeviceUnsubscriber(List<IDeviceObserver<T>> observers, IDeviceObserver<T> observer)
+        {
+            this._observers = observers;
+            this._observer = observer;
+        }
+
+        public void Dispose()
+        {
+            if (_observers.Contains(_observer))
+                _observers.Remove(_observer);
+        }
+    }
 }

@@ -9,7 +9,6 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Management;
-using ServiceStack.Text;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using log4net;

@@ -50,4 +50,34 @@ namespace PicoGW_UI
                 observer.OnStop();
         }
     }
+
+    public interface IPicoObserver<T>
+    {
+        void OnNext(T value);
+        void OnCompleted();
+        void OnStop();
+    }
+
+    public interface IPicoObservable<T>
+    {
+        System.IDisposable Subscribe(IPicoObserver<T> observer);
+    }
+
+    class PicoUnsubscriber<T> : System.IDisposable
+    {
+        private List<IPicoObserver<T>> _observers;
+        private IPicoObserver<T> _observer;
+
+        internal PicoUnsubscriber(List<IPicoObserver<T>> observers, IPicoObserver<T> observer)
+        {
+            this._observers = observers;
+            this._observer = observer;
+        }
+
+        public void Dispose()
+        {
+            if (_observers.Contains(_observer))
+                _observers.Remove(_observer);
+        }
+    }
 }

@@ -13,9 +13,9 @@ namespace PicoGW_UI.UI_Main
         private static readonly ILog _log = LogManager.GetLogger(typeof(UseGlobalConfJson));
 
         // Get default var in settings
-        private string DIRECTORY = PicoGW_UI.Properties.Settings.Default.DIRECTORY;
-        private string GLOBAL_JSON = PicoGW_UI.Properties.Settings.Default.GLOBAL_JSON;
-        private string DEFAULT_GLOBAL_JSON = PicoGW_UI.Properties.Settings.Default.DEFAULT_GLOBAL_JSON;
+        private string DIRECTORY = global::PicoGW_UI.Properties.Settings.Default.DIRECTORY;
+        private string GLOBAL_JSON = global::PicoGW_UI.Properties.Settings.Default.GLOBAL_JSON;
+        private string DEFAULT_GLOBAL_JSON = global::PicoGW_UI.Properties.Settings.Default.DEFAULT_GLOBAL_JSON;
         private string USER_GLOBAL_JSON = string.Empty;
 
         public UseGlobalConfJson()
@@ -24,7 +24,7 @@ namespace PicoGW_UI.UI_Main
             // Single throws unless exactly one radio button's Tag equals the stored setting, so
             // DEFAULT_GLOBAL_JSON must hold one of the Tag paths or "Current".
             this.Controls.OfType<RadioButton>().ToList().Where(r => r.Tag != null ? r.Tag.ToString() == DEFAULT_GLOBAL_JSON : false).Single().Checked = true;
-            this.cb_DoNotAskMeAgain.Checked = PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain;
+            this.cb_DoNotAskMeAgain.Checked = global::PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain;
         }
 
         private void b_apply_Click(object sender, EventArgs e)
@@ -42,7 +42,7 @@ namespace PicoGW_UI.UI_Main
             {
                 if (!File.Exists(DIRECTORY + USER_GLOBAL_JSON))
                 {
-                    MessageBox.Show(PicoGW_UI.Properties.Settings.Default.DefaultGlobalConfNotFound, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(global::PicoGW_UI.Properties.Settings.Default.DefaultGlobalConfNotFound, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -66,7 +66,7 @@ namespace PicoGW_UI.UI_Main
                     }
                     catch (Exception err)
                     {
-                        MessageBox.Show(PicoGW_UI.Properties.Settings.Default.AccessDeniedGlobalConf, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(global::PicoGW_UI.Properties.Settings.Default.AccessDeniedGlobalConf, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         _log.Error(err.ToString());
                     }
                 }
@@ -74,9 +74,9 @@ namespace PicoGW_UI.UI_Main
 
             // Stored even when the file was missing or the write failed, so the next opening
             // preselects this choice.
-            PicoGW_UI.Properties.Settings.Default.DEFAULT_GLOBAL_JSON = USER_GLOBAL_JSON;
-            PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain = this.cb_DoNotAskMeAgain.Checked;
-            PicoGW_UI.Properties.Settings.Default.Save();
+            global::PicoGW_UI.Properties.Settings.Default.DEFAULT_GLOBAL_JSON = USER_GLOBAL_JSON;
+            global::PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain = this.cb_DoNotAskMeAgain.Checked;
+            global::PicoGW_UI.Properties.Settings.Default.Save();
             DialogResult = DialogResult.OK;
         }
 

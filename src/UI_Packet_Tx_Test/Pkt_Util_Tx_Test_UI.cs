@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace PicoGW_UI.UI_Packet_Tx_Test
+{
+    public partial class Pkt_Util_Tx_Test_UI : Form, IPicoObserver<PicoInfo>
+    {
+        public void OnNext(PicoInfo value)
+        {
+        }
+
+        public void OnCompleted()
+        {
+        }
+
+        public void OnStop()
+        {
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share one settings store, one working folder and one display: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PicoGW_UI.Tests
+{
+    /// <summary>
+    /// Puts each test where the program runs: in its own folder (DIRECTORY is "./"), with the
+    /// Europe configuration, default settings and the boards of a device list of the test's own.
+    /// </summary>
+    public abstract class TestEnvironment
+    {
+        protected static readonly string Folder = Path.GetDirectoryName(typeof(TestEnvironment).Assembly.Location);
+        protected static readonly string Port = SerialPort.GetPortNames().First();
+        protected const string PicoGwPnpId = @"USB\VID_0483&PID_5740\3EA5F0C2B81C";
+
+        protected TestEnvironment()
+        {
+            Directory.SetCurrentDirectory(Folder);
+            File.Copy(Path.Combine("Config", "default_global_conf_EU.json"), "global_conf.json", true);
+            Properties.Settings.Default.Reset();
+            UseBoards(PicoGwPnpId + ";USB Serial Device;PicoGW");
+        }
+
+        /// <summary>
+        /// Each board is "PNP id;description;bus-reported name" on the first port of this machine.
+        /// </summary>
+        protected static void UseBoards(params string[] boards)
+        {
+            string list = Path.Combine(Folder, "devices.txt");
+            File.WriteAllLines(list, boards.Select(b => Port + ";" + b));
+            Environment.SetEnvironmentVariable("PICOGW_DEVICES", list);
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds, so that BeginInvoke'd updates land.
+        /// </summary>
+        protected static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
