@@ -57,6 +57,11 @@ namespace PicoGW_UI
             get { return _filterPackets; }
         }
 
+        public List<StatInfo> StatPackets
+        {
+            get { return _statPackets; }
+        }
+
         /// <summary>
         /// This only clears the in-memory lists. Open CSV writers stay open until
         /// StopSaving_CloseFile is called.

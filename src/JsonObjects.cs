@@ -194,6 +194,14 @@ namespace PicoGW_UI
         [JsonProperty("ncrc")]
         public bool _ncrc { get; set; }
 
+        /// <summary>
+        /// The line that shows a downlink: frequency, power, data rate, size and data.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Format("{0} MHz, {1} dBm, {2}, {3} bytes, {4}", _freq, _powe, _datr, _size, _data);
+        }
+
         public string PacketData;
 
         public int Protocol_version;

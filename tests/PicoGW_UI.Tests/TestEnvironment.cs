@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 // The forms share one settings store, one working folder and one display: one test at a time.
@@ -37,6 +40,33 @@ namespace PicoGW_UI.Tests
             string list = Path.Combine(Folder, "devices.txt");
             File.WriteAllLines(list, boards.Select(b => Port + ";" + b));
             Environment.SetEnvironmentVariable("PICOGW_DEVICES", list);
+        }
+
+        protected static USBDeviceInfo Board()
+        {
+            return USBDeviceInfo.GetUSBDevices(false).Single();
+        }
+
+        protected static void SetGatewayConf(Action<JObject> change)
+        {
+            JObject conf = JObject.Parse(File.ReadAllText("global_conf.json"));
+            change((JObject)conf["gateway_conf"]);
+            File.WriteAllText("global_conf.json", conf.ToString());
+        }
+
+        /// <summary>
+        /// An rxpk object whose LoRaWAN payload holds the device address and frame counter.
+        /// </summary>
+        protected static string Rxpk(uint deviceAddress, int frameCounter, int sf, int chan = 0)
+        {
+            var payload = new List<byte> { 0x40 };
+            payload.AddRange(BitConverter.GetBytes(deviceAddress));
+            payload.Add(0);
+            payload.AddRange(BitConverter.GetBytes((ushort)frameCounter));
+            payload.AddRange(new byte[] { 1, 0xA1, 0xB2, 0xC3, 0xD4 });
+            return string.Format(CultureInfo.InvariantCulture,
+                "{{\"tmst\":1,\"time\":\"2026-12-13T18:00:00Z\",\"chan\":{0},\"rfch\":0,\"freq\":868.1,\"stat\":1,\"modu\":\"LORA\",\"datr\":\"SF{1}BW125\",\"codr\":\"4/5\",\"rssi\":-35,\"lsnr\":5.1,\"size\":{2},\"data\":\"{3}\"}}",
+                chan, sf, payload.Count, Convert.ToBase64String(payload.ToArray()));
         }
 
         protected static T Find<T>(Control form, string name) where T : Control
