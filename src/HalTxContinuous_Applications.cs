@@ -83,7 +83,7 @@ namespace PicoGW_UI
                 }
                 // Reported before Start so views see the exact command line even if launching
                 // fails.
-                _picoObservable.TransmitMessage(new PicoInfo { message = _path + arg});
+                _picoObservable.TransmitMessage(new PicoInfo { message = _path + " " + arg});
                 _process.StartInfo.Arguments = arg;
                 _process.StartInfo.RedirectStandardOutput = false;
                 _process.StartInfo.RedirectStandardError = false;
