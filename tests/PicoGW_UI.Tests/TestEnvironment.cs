@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
@@ -28,8 +30,20 @@ namespace PicoGW_UI.Tests
         {
             Directory.SetCurrentDirectory(Folder);
             File.Copy(Path.Combine("Config", "default_global_conf_EU.json"), "global_conf.json", true);
-            Properties.Settings.Default.Reset();
+            ResetUserSettings();
             UseBoards(PicoGwPnpId + ";USB Serial Device;PicoGW");
+        }
+
+        /// <summary>
+        /// Gives every user setting its default value and saves it (Mono's Reset keeps the saved ones).
+        /// </summary>
+        private static void ResetUserSettings()
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            foreach (SettingsProperty property in settings.Properties)
+                if (property.Attributes[typeof(UserScopedSettingAttribute)] != null)
+                    settings[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
+            settings.Save();
         }
 
         /// <summary>
