@@ -1,4 +1,3 @@
-using log4net;
 using PicoGW_UI.UI_Hal_Tx_Continuous;
 using PicoGW_UI.UI_Main;
 using PicoGW_UI.UI_Packet_Tx_Test;
@@ -15,8 +14,6 @@ namespace PicoGW_UI
     /// </summary>
     public partial class PicoGW_UI : Form, IDeviceObserver<USBDeviceInfo>, IPacketObserver<ReceivedPacketInfo>
     {
-        private static readonly ILog _log = LogManager.GetLogger(typeof(PicoGW_UI));
-
         private string DIRECTORY = Properties.Settings.Default.DIRECTORY;
         private string GLOBAL_JSON = Properties.Settings.Default.GLOBAL_JSON;
         private const string START_PKTFWD = "Start packet forwarder";
