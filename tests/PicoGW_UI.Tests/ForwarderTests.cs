@@ -44,9 +44,23 @@ namespace PicoGW_UI.Tests
                 start.PerformClick();
                 TextBox messages = Find<TextBox>(main, "tb_messages");
                 WaitFor(() => messages.Text.Contains("stopped sucessfully"));
-                Assert.Contains("Exit signal sent", messages.Text);
+                Assert.False(ForwarderRuns());
                 Assert.Equal("Start packet forwarder", start.Text);
             }
+        }
+
+        /// <summary>
+        /// Whether a stand-in forwarder still runs. Under Mono the Ctrl+C path depends on reading
+        /// every process on the machine, so the test checks the outcome of Stop, not its path.
+        /// </summary>
+        static bool ForwarderRuns()
+        {
+            return Directory.GetDirectories("/proc").Any(d =>
+            {
+                try { return File.ReadAllText(Path.Combine(d, "cmdline")).Contains("lora_pkt_fwd"); }
+                catch (IOException) { return false; }
+                catch (UnauthorizedAccessException) { return false; }
+            });
         }
 
         [Fact]
