@@ -11,11 +11,10 @@ namespace PicoGW_UI.Tests
     {
         public readonly ConcurrentQueue<ReceivedPacketInfo> Received = new ConcurrentQueue<ReceivedPacketInfo>();
         public readonly ConcurrentQueue<Result> Results = new ConcurrentQueue<Result>();
-        public readonly ConcurrentQueue<Exception> Errors = new ConcurrentQueue<Exception>();
 
         public void OnNext(ReceivedPacketInfo value) => Received.Enqueue(value);
         public void Notify(Result result) => Results.Enqueue(result);
-        public void OnError(Exception error) => Errors.Enqueue(error);
+        public void OnError(Exception error) { }
         public void OnCompleted() { }
 
         public StatInfo[] Stats => Received.Where(r => r._stat != null).Select(r => r._stat).ToArray();
