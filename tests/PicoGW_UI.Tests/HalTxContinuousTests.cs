@@ -33,6 +33,8 @@ namespace PicoGW_UI.Tests
                 Assert.Contains(Settings.Default.HalTxContinuous_Exe + " -d " + Port + " -f 868.1 -r 1257 --mod LORA --sf 10 --bw 125 --dig 0 --mix 14 --pa 2", messages.Text);
                 Assert.True(application.IsAppStarted());
 
+                // A running utility is stopped, not one whose launch still waits for its console.
+                System.Threading.Thread.Sleep(500);
                 Find<Button>(window, "b_stop").PerformClick();
                 WaitFor(() => messages.Text.Contains("stopped sucessfully"));
                 Assert.True(Find<Button>(window, "b_start").Enabled);

@@ -52,7 +52,13 @@ namespace PicoGW_UI.Tests
         [Fact]
         public void TxTestRelaysTheUtilitysDownlinksToTheForwarder()
         {
-            RunTxTest(w => Find<ComboBox>(w, "cb_spreadingFactor").SelectedItem = "9", (window, application, forwarder) =>
+            // The utility exits one pause after its last downlink, and the relay to it ends then:
+            // the pause outlasts the forwarder's statistics interval (1 s).
+            RunTxTest(w =>
+            {
+                Find<ComboBox>(w, "cb_spreadingFactor").SelectedItem = "9";
+                Find<NumericUpDown>(w, "nud_pause").Value = 2500;
+            }, (window, application, forwarder) =>
             {
                 Assert.All(Downlinks(window, 3), d =>
                 {
