@@ -144,7 +144,9 @@ namespace PicoGW_UI
         private void b_changeDevice_Click(object sender, EventArgs e)
         {
             USBDeviceInfo device = null;
-            using (UI_Main.PortSelector_UI port = new UI_Main.PortSelector_UI(_device, false, false))
+            // No current device is handed in, so the list of connected boards is shown even while the
+            // current one is still connected.
+            using (UI_Main.PortSelector_UI port = new UI_Main.PortSelector_UI(null, false, false))
             {
                 device = port.GetDeviceSelected();
             }
