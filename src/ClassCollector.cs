@@ -165,13 +165,12 @@ namespace PicoGW_UI
                     if (pt._datr.ToString() != null && null != filter.SF.ToString() && filter.SF != -1)
                     {
                         bool boolSF = false;
-                        if (pt._datr.Contains(filter.SF.ToString()))
+                        if (pt._datr.Contains("SF" + filter.SF + "BW"))
                             boolSF = true;
                         _boolPacket.Add(boolSF);
                     }
-                    // The BW criterion is skipped when the modulation filter is "FSK". Both SF and
-                    // BW are substring tests on _datr, so SF 1 also matches a datr containing "12"
-                    // or "125".
+                    // The BW criterion is skipped when the modulation filter is "FSK". BW is a
+                    // substring test on _datr.
                     if (pt._datr.ToString() != null && null != filter.BW.ToString() && filter.BW != -1 && filter.Modu != "FSK")
                     {
                         bool boolBW = false;

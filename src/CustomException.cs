@@ -6,7 +6,7 @@ namespace PicoGW_UI
     {
         private string _message;
 
-        public CustomException(string msg)
+        public CustomException(string msg) : base(msg)
         {
             _message = msg;
         }

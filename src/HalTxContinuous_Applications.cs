@@ -54,15 +54,14 @@ namespace PicoGW_UI
         }
 
         /// <summary>
-        /// The flag is set after the thread starts, so the launch loop can briefly see it false and
-        /// exit before the first check.
+        /// The flag is set before the thread starts, so the launch loop always sees it.
         /// </summary>
         public void StartApp()
         {
             _threadApp = new Thread(LaunchApp);
             _threadApp.Name = "_threadApp";
-            _threadApp.Start();
             _IsAppStarted = true;
+            _threadApp.Start();
         }
 
         private void LaunchApp()
@@ -144,7 +143,7 @@ namespace PicoGW_UI
                     _log.Error(err.ToString());
 
                 //check if the app is already stopped
-                if (_threadApp.ThreadState != System.Threading.ThreadState.Aborted)
+                if (!(err is ThreadAbortException))
                 {
                     _picoObservable.TransmitMessage(new PicoInfo { message = String.Format("{0} terminated.\n", _name.ToDescription()) });
                     _picoObservable.Stop();
@@ -211,9 +210,14 @@ namespace PicoGW_UI
             finally
             {
                 // Runs even if the graceful stop threw, so the utility never outlives a stop
-                // request.
-                if (_process != null && !_process.HasExited)
-                    _process.Kill();
+                // request. A utility that failed to start has no exit state to read, and nothing
+                // to kill.
+                try
+                {
+                    if (_process != null && !_process.HasExited)
+                        _process.Kill();
+                }
+                catch (InvalidOperationException) { }
             }
 
             if (_threadApp != null)

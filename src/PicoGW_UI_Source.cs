@@ -75,8 +75,8 @@ namespace PicoGW_UI
                 // Receive overwrites this endpoint with the address and port of whoever sent the
                 // datagram, so each answer goes back to that sender.
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, _config.Config_Gateway.ServPort_Up); //L'ip doit être "any"
-                // This buffer is reused for every reply, so its bytes stay as they were last set
-                // until a branch below writes them again.
+                // This buffer is reused for every reply; each branch below that answers writes all
+                // of its bytes.
                 Byte[] answer = new Byte[4];
                 _newsock = new UdpClient(iep1);
                 this._pktObservable.NotifyObserver(new Result
@@ -115,6 +115,9 @@ namespace PicoGW_UI
                                 answer[2] = data[2];
                                 answer[3] = 4; 
                             }
+                            // Other datagrams, such as a TX_ACK, get no answer.
+                            else
+                                continue;
                             _newsock.Send(answer, answer.Length, sender);
                         }
                     }
@@ -131,8 +134,9 @@ namespace PicoGW_UI
                 if (!(ex is ThreadAbortException))
                     _log.Error(ex.ToString());
                 // The status message is sent only when the forwarder thread was not aborted, which
-                // means the stop did not come from StopApp.
-                if (_threadApp.ThreadState != ThreadState.Aborted)
+                // means the stop did not come from StopApp. On a first start that thread may not
+                // exist yet.
+                if (_threadApp?.ThreadState != ThreadState.Aborted)
                     this._pktObservable.NotifyObserver(new Result
                     {
                         type = EnumTypeResult.Info,
@@ -144,7 +148,7 @@ namespace PicoGW_UI
         private void LaunchApp()
         {
             // This flag is never changed in this method, so the error report below depends only on
-            // the thread state.
+            // whether the thread was aborted.
             bool isDisposed = false;
             //Using a new process for executing the packet forwarder (start and stop can be managed)
             try
@@ -209,7 +213,7 @@ namespace PicoGW_UI
                     _log.Error(ex.ToString());
                 // StopApp aborts this thread after it stops the process on purpose. In that case
                 // the "terminated" error is not reported.
-                if (_threadApp.ThreadState != ThreadState.Aborted) //If the Thread has  been abort by the user
+                if (!(ex is ThreadAbortException)) //If the Thread has  been abort by the user
                 {
                     if (!isDisposed)
                     {
@@ -242,8 +246,8 @@ namespace PicoGW_UI
                 readAndDeserializeGlobalConfigJson(_global_conf);
                 PicoManager picoman = new PicoManager();
                 string uniqueID = picoman.GetUniqueIDForPicoGW(_directory, _device); //Update Unique ID on Global_Conf (used for the visual pico gw section)
-                // A null ID leaves the config file unchanged.
-                if (uniqueID != null)
+                // A null or empty ID, when none could be read, leaves the config file unchanged.
+                if (!string.IsNullOrEmpty(uniqueID))
                 {
                     this._config.Config_Gateway.GwId = uniqueID.ToUpper(); //Mise à jour de la valeur du GWid dans Global_Conf.json
                     writeNewConfig_Json(globalConf);
@@ -366,6 +370,9 @@ namespace PicoGW_UI
                 catch (Exception ex)
                 {
                     _log.Error(ex.ToString());
+                    // Ports already bound are freed, so a new start can bind them again.
+                    udpClient_PktFwd_Up?.Close();
+                    udpClient_PktFwd_Down?.Close();
                     System.Windows.Forms.MessageBox.Show("An error has encountered during socket creation." + Environment.NewLine + "Please, check your internet connexion.", "Connexion server error", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     start = false;
                 }
@@ -458,9 +465,14 @@ namespace PicoGW_UI
             finally
             {
                 // If the process is still running after the signal and the wait, or after an
-                // exception, it is killed so the stop always ends it.
-                if (_process != null && !_process.HasExited)
-                    _process.Kill();                              
+                // exception, it is killed so the stop always ends it. A forwarder that failed to
+                // start has no exit state to read, and nothing to kill.
+                try
+                {
+                    if (_process != null && !_process.HasExited)
+                        _process.Kill();
+                }
+                catch (InvalidOperationException) { }
             }
             // reinit les anciennes données
             pktFwdEndPoint_Up = null;

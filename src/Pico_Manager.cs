@@ -66,10 +66,16 @@ namespace PicoGW_UI
             finally
             {
                 // Kills the utility if an exception left it running, so no orphan process holds
-                // the serial port.
-                if (process != null)
-                    if (!process.HasExited)
-                        process.Kill();
+                // the serial port. A utility that failed to start has no exit state to read, and
+                // nothing to kill.
+                try
+                {
+                    if (process != null)
+                        if (!process.HasExited)
+                            process.Kill();
+                }
+                catch (InvalidOperationException) { }
+                process?.Dispose();
             }
             return bRet;
         }
@@ -120,9 +126,16 @@ namespace PicoGW_UI
                 }
                 finally
                 {
-                    if (process != null)
-                        if (!process.HasExited)
-                            process.Kill();
+                    // A utility that failed to start has no exit state to read, and nothing to
+                    // kill; the retry below still follows.
+                    try
+                    {
+                        if (process != null)
+                            if (!process.HasExited)
+                                process.Kill();
+                    }
+                    catch (InvalidOperationException) { }
+                    process?.Dispose();
                 }
 
                 // Empty or null ID allows exactly one more attempt: the first failure clears

@@ -177,7 +177,7 @@ namespace PicoGW_UI
             cb_radioSelect.Items.Clear();
             cb_chanSelect.Items.Clear();
             cb_txlutSelect.Items.Clear();
-            cb_publicNetwork.Checked=false;
+            cb_publicNetwork.Checked = isPublicServer_saveState;
             foreach (PropertyInfo global_conf in _config.GetType().GetRuntimeProperties())
             {
                 var classConfig = global_conf.GetValue(_config);
@@ -1638,7 +1638,9 @@ namespace PicoGW_UI
                 if (select_global_json_UI.ShowDialog() == DialogResult.OK)
                 {
                     // GLOBAL_JSON is reloaded when the selection dialog returns OK, so whatever
-                    // that dialog left in the file becomes the new baseline.
+                    // that dialog left in the file becomes the new baseline, with no edit pending.
+                    _isPropertiesChanged.Clear();
+                    clearInterface();
                     readAndDeserializeGlobalConfigJson(GLOBAL_JSON);
                     InitialiseValue();
                 }

@@ -39,8 +39,8 @@ namespace PicoGW_UI.UI_Main
                 if (deviceUserSelect != null)
                 {
                     // if the COM port is diff than the selected
-                    if (devicesCOM[0].COMPort != deviceUserSelect.COMPort && devicesCOM[0].Identifiant != deviceUserSelect.Identifiant
-                                                                          && devicesCOM[0].VID != deviceUserSelect.VID && devicesCOM[0].PID != deviceUserSelect.PID)
+                    if (devicesCOM[0].COMPort != deviceUserSelect.COMPort || devicesCOM[0].Identifiant != deviceUserSelect.Identifiant
+                                                                          || devicesCOM[0].VID != deviceUserSelect.VID || devicesCOM[0].PID != deviceUserSelect.PID)
                     {
                         NewDeviceSelected = devicesCOM[0];
                     }

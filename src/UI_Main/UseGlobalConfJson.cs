@@ -43,6 +43,7 @@ namespace PicoGW_UI.UI_Main
                 if (!File.Exists(DIRECTORY + USER_GLOBAL_JSON))
                 {
                     MessageBox.Show(global::PicoGW_UI.Properties.Settings.Default.DefaultGlobalConfNotFound, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    USER_GLOBAL_JSON = DEFAULT_GLOBAL_JSON;
                 }
                 else
                 {
@@ -68,12 +69,13 @@ namespace PicoGW_UI.UI_Main
                     {
                         MessageBox.Show(global::PicoGW_UI.Properties.Settings.Default.AccessDeniedGlobalConf, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         _log.Error(err.ToString());
+                        USER_GLOBAL_JSON = DEFAULT_GLOBAL_JSON;
                     }
                 }
             }
 
-            // Stored even when the file was missing or the write failed, so the next opening
-            // preselects this choice.
+            // A choice whose file was missing or could not be written is not stored, so applying
+            // it again copies it.
             global::PicoGW_UI.Properties.Settings.Default.DEFAULT_GLOBAL_JSON = USER_GLOBAL_JSON;
             global::PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain = this.cb_DoNotAskMeAgain.Checked;
             global::PicoGW_UI.Properties.Settings.Default.Save();

@@ -10,9 +10,8 @@ namespace PicoGW_UI.UI_PacketForwarder
         {
             this.InitializeComponent();
             this.Text = title;
-            Icon SystemIcon = new Icon(SystemIcons.Information, 32, 32);
-
-            this.l_icon.Image = SystemIcon.ToBitmap();
+            using (Icon SystemIcon = new Icon(SystemIcons.Information, 32, 32))
+                this.l_icon.Image = SystemIcon.ToBitmap();
             this.l_icon.Text = "";
             this.l_message.Text = message;
             System.Media.SystemSounds.Asterisk.Play();

@@ -134,13 +134,15 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
                 _threadApp_PktFwd = new Thread(Launch_PktFwd);
                 _threadApp_PktFwd.Name = "_threadApp_PktFwd";
 
+                // Set before the launchers start, so that each one watches its program from the
+                // start.
+                _IsAppStarted = true;
                 _threadApp_PktUtilTest.Start();
                 // Starting the test transmitter first, with a short gap, gives it time to be
                 // listening at the public-server address before the forwarder begins sending
                 // upstream.
                 Thread.Sleep(200);
                 _threadApp_PktFwd.Start();
-                _IsAppStarted = true;
             }
             else
             {
@@ -227,12 +229,22 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
             }
             finally
             {
-                if (_process_UtilTest != null)
-                    if (!_process_UtilTest.HasExited)
-                        _process_UtilTest.Kill();
-                if (_process_PktFwd != null)
-                    if (!_process_PktFwd.HasExited)
-                        _process_PktFwd.Kill();
+                // A program that failed to start has no exit state to read, and nothing to kill;
+                // the other one is still stopped.
+                try
+                {
+                    if (_process_UtilTest != null)
+                        if (!_process_UtilTest.HasExited)
+                            _process_UtilTest.Kill();
+                }
+                catch (InvalidOperationException) { }
+                try
+                {
+                    if (_process_PktFwd != null)
+                        if (!_process_PktFwd.HasExited)
+                            _process_PktFwd.Kill();
+                }
+                catch (InvalidOperationException) { }
             }
 
             pktFwdEndPoint_Down = null;
@@ -323,7 +335,7 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
                 if (!(e is ThreadAbortException)) _log.Error(e.ToString());
                 // During StopApp this thread is aborted on purpose, so no termination notice is
                 // sent. Notices go to observers only when the process ended by itself.
-                if (_threadApp_PktFwd.ThreadState != System.Threading.ThreadState.Aborted)
+                if (!(e is ThreadAbortException))
                 {
                     _picoObservable.TransmitMessage(new PicoInfo() { message = string.Format("{0} terminated.\n", _name.ToDescription()) });
                     _picoObservable.Stop();
@@ -360,6 +372,8 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
                 {
                     _picoObservable.TransmitMessage(new PicoInfo() { message = string.Format("The process {0} started sucessfully.\n", _process_UtilTest.ProcessName) });
                     _showPktTxTestConsole = Settings.Default.ShowExternalConsole_PktTxTest;
+                    // As for the forwarder, the console needs time to open before its handle is read.
+                    Thread.Sleep(100);
                     if (_process_UtilTest.StartInfo.CreateNoWindow == _showPktTxTestConsole)
                     {
                         ShowWindow(_process_UtilTest.MainWindowHandle.ToInt32(), SW_HIDE);
@@ -387,7 +401,7 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
                 if (!(e is ThreadAbortException)) _log.Error(e.ToString());
 
                 // This mirrors Launch_PktFwd: a deliberate abort from StopApp stays silent.
-                if (_threadApp_PktUtilTest.ThreadState != System.Threading.ThreadState.Aborted)
+                if (!(e is ThreadAbortException))
                 {
                     _picoObservable.TransmitMessage(new PicoInfo() { message = string.Format("{0} terminated.\n", _name.ToDescription()) });
                     _picoObservable.Stop();

@@ -49,6 +49,15 @@ namespace PicoGW_UI.Tests
             }
         }
 
+        [Fact]
+        public void WithoutTheChipIdUtilityTheForwarderWarnsAndKeepsTheGatewayId()
+        {
+            WithoutFile(Settings.Default.Hal_Util_Chip_Id_Exe, () => Assert.Equal(new[] { "Warning" }, Answering("OK", () =>
+                new PktFwd_Applications(EnumApplication.PktFwd, Settings.Default.PktFwd_Exe, Settings.Default.GLOBAL_JSON, Board()))));
+
+            Assert.Contains("\"gateway_ID\": \"AA555A0000000000\"", File.ReadAllText("global_conf.json"));
+        }
+
         /// <summary>
         /// Whether a stand-in forwarder still runs. Under Mono the Ctrl+C path depends on reading
         /// every process on the machine, so the test checks the outcome of Stop, not its path.

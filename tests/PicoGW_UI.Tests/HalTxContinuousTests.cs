@@ -43,6 +43,19 @@ namespace PicoGW_UI.Tests
         }
 
         [Fact]
+        public void AUtilityThatFailsToStartIsReportedAndStopStillSucceeds()
+        {
+            WithoutFile(Settings.Default.HalTxContinuous_Exe, () => WithWindow((window, application) =>
+            {
+                TextBox messages = Find<TextBox>(window, "tb_messages");
+                Find<Button>(window, "b_start").PerformClick();
+                WaitFor(() => messages.Text.Contains("terminated"));
+                Find<Button>(window, "b_stop").PerformClick();
+                WaitFor(() => messages.Text.Contains("stopped sucessfully"));
+            }));
+        }
+
+        [Fact]
         public void EachModulationSendsItsOwnSettingsAndAUtilityThatEndsAllowsANewStart()
         {
             WithWindow((window, application) =>

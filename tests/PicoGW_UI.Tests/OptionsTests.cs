@@ -25,5 +25,20 @@ namespace PicoGW_UI.Tests
             Assert.Equal(",", Settings.Default.CsvDelimiter);
             Assert.True(Settings.Default.GlobalConf_DoNotAskMeAgain);
         }
+
+        [Fact]
+        public void DfuModeWithoutTheBootUtilityKeepsTheWindowsOpen()
+        {
+            using (var main = new PicoGW_UI())
+            {
+                main.Show();
+                Find<MenuStrip>(main, "ms_main").Items["tsmi_options"].PerformClick();
+                Button dfu = Find<Button>(main.opt_UI, "b_startDFUmode");
+                WithoutFile(Settings.Default.Hal_Util_Boot_Exe, () =>
+                    Assert.Equal(new[] { "DFU Mode Confirmation" }, Answering("Yes", dfu.PerformClick)));
+                Assert.False(main.IsDisposed);
+                Assert.NotNull(main.opt_UI);
+            }
+        }
     }
 }

@@ -87,6 +87,10 @@ namespace PicoGW_UI.Tests
             Assert.Equal(new[] { "0000000A" }, kept.Select(p => p.DeviceAddress));
             Assert.Equal(kept, manager.FiltredPackets);
             Assert.Equal(1, manager.counter);
+
+            // SF12 is not found in the bandwidth's digits.
+            manager.filter.SF = 12;
+            Assert.Empty(manager.ApplyFiltrer(packets));
         }
 
         [Fact]

@@ -67,7 +67,16 @@ namespace PicoGW_UI.Tests
                 });
                 // The forwarder's statistics count the three downlinks it was given.
                 WaitFor(() => forwarder.Stats.Any(s => s._dwnb == 3 && s._txnb == 3));
+                // The utility's end is seen.
+                WaitFor(() => Find<TextBox>(window, "tb_messages").Text.Contains("terminated"));
             });
+        }
+
+        [Fact]
+        public void AUtilityThatFailsToStartIsReportedAndStopStillEndsTheForwarder()
+        {
+            WithoutFile(Settings.Default.PktTxTest_Exe, () => RunTxTest(w => { }, (window, application, forwarder) =>
+                WaitFor(() => Find<TextBox>(window, "tb_messages").Text.Contains("terminated"))));
         }
 
         [Fact]

@@ -39,6 +39,15 @@ namespace PicoGW_UI.Tests
         }
 
         [Fact]
+        public void CloudModeStaysOnAcrossApplies()
+        {
+            Properties.Settings.Default.Public_ServerAdress = true;
+            WithProperties(p => Find<Button>(p, "b_Apply").PerformClick(), "b_Apply");
+
+            Assert.True(Properties.Settings.Default.Public_ServerAdress);
+        }
+
+        [Fact]
         public void GetGatewayUniqueIdWritesTheBoardsIdIntoGlobalConf()
         {
             WithProperties(p => { }, "b_Get_GW_UniqueID");

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,6 +29,35 @@ namespace PicoGW_UI.Tests
             Assert.Equal(300000, conf.Config_SX1301.Chan_FSK.If);
             Assert.Equal(@"Config\default_global_conf_EU.json", Settings.Default.DEFAULT_GLOBAL_JSON);
             Assert.True(Settings.Default.GlobalConf_DoNotAskMeAgain);
+        }
+
+        [Fact]
+        public void ARegionWhoseFileIsMissingIsNotStoredSoChoosingItAgainCopiesIt()
+        {
+            string us = Path.Combine("Config", "default_global_conf_US.json");
+            Action chooseUs = () =>
+            {
+                using (var dialog = new UseGlobalConfJson())
+                {
+                    dialog.Show();
+                    dialog.Controls.OfType<RadioButton>().Single(r => r.Text == "US").Checked = true;
+                    Find<Button>(dialog, "b_apply").PerformClick();
+                }
+            };
+            WithoutFile(us, () => Assert.Equal(new[] { "Error" }, Answering("OK", chooseUs)));
+            chooseUs();
+
+            var conf = JsonConvert.DeserializeObject<GlobalConfInfo>(File.ReadAllText("global_conf.json"));
+            Assert.Equal(904300000, conf.Config_SX1301.Radio_0.Frequence);
+        }
+
+        [Fact]
+        public void TheOneConnectedBoardReplacesAStoredBoardOnAnotherPort()
+        {
+            USBDeviceInfo board = Board();
+            var stored = new USBDeviceInfo(board.PnpDeviceID, board.Description, "/dev/ttyS99", board.VID, board.PID, board.Identifiant, board.Nom);
+            using (var selector = new PortSelector_UI(stored))
+                Assert.Equal(Port, selector.GetDeviceSelected().COMPort);
         }
 
         [Fact]

@@ -83,6 +83,44 @@ namespace PicoGW_UI.Tests
                 chan, sf, payload.Count, Convert.ToBase64String(payload.ToArray()));
         }
 
+        /// <summary>
+        /// Runs the action with one of the program's files missing from its folder.
+        /// </summary>
+        protected static void WithoutFile(string file, Action action)
+        {
+            File.Move(file, file + ".missing");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                File.Move(file + ".missing", file);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action, pressing the button on each message box that it shows; gives their titles.
+        /// </summary>
+        protected static List<string> Answering(string button, Action action)
+        {
+            var titles = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        titles.Add(box.Text);
+                        box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return titles;
+        }
+
         protected static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
