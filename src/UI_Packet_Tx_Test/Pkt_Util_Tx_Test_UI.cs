@@ -59,6 +59,10 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
                 parameters[TypeParameter.InvertedModulationPolarity] = string.Empty;
 
             b_start.Enabled = false;
+            // A test whose utility ended by itself is still marked started: it is stopped first,
+            // which frees the forwarder and its ports for the new start.
+            if (_application.IsAppStarted())
+                _application.StopApp();
             _application.StartApp();
         }
 
