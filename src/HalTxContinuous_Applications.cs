@@ -71,11 +71,9 @@ namespace PicoGW_UI
                 _process = new Process();
                 _process.StartInfo.FileName = _path;
                 _process.StartInfo.WorkingDirectory = _directory;
-                string arg = string.Empty;
-
                 // Arguments take the form "<port option> <COM port> key value key value ...", in
                 // dictionary order; parameters must be filled before StartApp.
-                arg = Properties.Settings.Default.Device_COMPort + " " + _device.COMPort;
+                string arg = Properties.Settings.Default.Device_COMPort + " " + _device.COMPort;
                 foreach (var parameter in parameters)
                 {
                     arg = arg + " " + parameter.Key + " " + parameter.Value;
@@ -101,10 +99,7 @@ namespace PicoGW_UI
                 // ShowWindow.
                 Thread.Sleep(100);
                 if (_process.StartInfo.CreateNoWindow == _showConsole)
-                    if (_showConsole)
-                        ShowWindow(_process.MainWindowHandle.ToInt32(), SW_HIDE);
-                    else
-                        ShowWindow(_process.MainWindowHandle.ToInt32(), SW_HIDE);
+                    ShowWindow(_process.MainWindowHandle.ToInt32(), SW_HIDE);
 
                 // Polls every millisecond so a change to the show-console setting takes effect
                 // while the utility runs.

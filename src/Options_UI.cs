@@ -49,7 +49,7 @@ namespace PicoGW_UI
             _device = device;
             _devObservable = picoUI.GetDeviceObservateur();
 
-            dud_CsvDelimiter.SelectedItem = Properties.Settings.Default.CsvDelimiter.ToString();
+            dud_CsvDelimiter.SelectedItem = Properties.Settings.Default.CsvDelimiter;
 
             cb_showPktFwdConsole.Checked = Properties.Settings.Default.ShowExternalConsole_PktFwd;
             cb_ShowHalTxContinuousConsole.Checked = Properties.Settings.Default.ShowExternalConsole_HalTxContinuous;

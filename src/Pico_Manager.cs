@@ -150,7 +150,7 @@ namespace PicoGW_UI
                 break;
             } while (true);
             if (returnGUID == String.Empty || returnGUID == null)
-                MessageBox.Show($"Can't get unique ID of PicoGW. Please change it manually. ", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Can't get unique ID of PicoGW. Please change it manually. ", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return returnGUID;
         }
 

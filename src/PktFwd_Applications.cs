@@ -92,7 +92,7 @@ namespace PicoGW_UI
                             {                                       
                                 // A new data array is declared on every pass, so the task keeps
                                 // its own datagram even after the loop has received the next one.
-                                var task = Task.Run(() => { _pktObservable.DeserializeAndNotify(data); }); //pour augmenter la rapidité du serveur on fait un traitement dans un autre thread
+                                Task.Run(() => { _pktObservable.DeserializeAndNotify(data); }); //pour augmenter la rapidité du serveur on fait un traitement dans un autre thread
                                 answer[0] = data[0];
                                 answer[1] = data[1];
                                 answer[2] = data[2];
@@ -550,7 +550,7 @@ namespace PicoGW_UI
                             if (data[3] == 0) //0 = PUSH_DATA id du datagram. Ignorer le tableau de null car le tableau est trop grand.
                             {
                                 //On transfere le packet à Gui
-                                var task = Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
+                                Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
                             }
 
                         }
@@ -605,10 +605,10 @@ namespace PicoGW_UI
                             udpClient_PktFwd_Up.Send(data, data.Length, pktFwdEndPoint_Up);
                             // Identifier 3 datagrams coming from the server are also decoded for
                             // the UI, after they have been relayed.
-                            if ((Int16)data[3] == 3)//3 = PULL_RESP. Donc on s'occupe d'autres données en dehors du paquet (id etc...)
+                            if (data[3] == 3)//3 = PULL_RESP. Donc on s'occupe d'autres données en dehors du paquet (id etc...)
                             {
                                 //décodage json de data => struct Pk info
-                                var task = Task.Run(() => { _pktObservable.DeserializeAndNotify(data); }); //On traite dans un autre Thread l'envoi de données à l'interface
+                                Task.Run(() => { _pktObservable.DeserializeAndNotify(data); }); //On traite dans un autre Thread l'envoi de données à l'interface
                             }
                         }
                     }
@@ -660,7 +660,7 @@ namespace PicoGW_UI
                             if (data[3] == 0) //0 = PUSH_DATA id du datagram. Ignorer le tableau de null car le tableau est trop grand.
                             {
                                 //On transfere le packet à Gui
-                                var task = Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
+                                Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
 
                             }
                         }
@@ -710,10 +710,10 @@ namespace PicoGW_UI
                             // The reply goes to the forwarder's down endpoint that was learned by
                             // ListenPktFwd_Down.
                             udpClient_PktFwd_Down.Send(data, data.Length, pktFwdEndPoint_Down);
-                            if ((Int16)data[3] == 3)//3 = PULL_RESP. Donc on s'occupe d'autres données en dehors du paquet (id etc...)
+                            if (data[3] == 3)//3 = PULL_RESP. Donc on s'occupe d'autres données en dehors du paquet (id etc...)
                             {
                                 //décodage json de data => struct Pk info
-                                var task = Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
+                                Task.Run(() => { _pktObservable.DeserializeAndNotify(data); });
                             }
                         }
                     }

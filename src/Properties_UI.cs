@@ -346,11 +346,11 @@ namespace PicoGW_UI
                 if (isPublicServer_saveState)
                 {
                     _config.Config_Gateway.ServerAddress = "127.0.0.1";
-                    if (_config.Config_Gateway.ServPort_Up.ToString() == Properties.Settings.Default.Public_ServerAdressPort.ToString())
+                    if (_config.Config_Gateway.ServPort_Up == Properties.Settings.Default.Public_ServerAdressPort)
                         _config.Config_Gateway.ServPort_Up = Properties.Settings.Default.Public_ServerAdressPort - 100;
-                    if (_config.Config_Gateway.ServPort_Down.ToString() == Properties.Settings.Default.Public_ServerAdressPort.ToString())
+                    if (_config.Config_Gateway.ServPort_Down == Properties.Settings.Default.Public_ServerAdressPort)
                         _config.Config_Gateway.ServPort_Down = Properties.Settings.Default.Public_ServerAdressPort - 100;
-                    if (_config.Config_Gateway.ServPort_Up.ToString() == _config.Config_Gateway.ServPort_Down.ToString())
+                    if (_config.Config_Gateway.ServPort_Up == _config.Config_Gateway.ServPort_Down)
                         _config.Config_Gateway.ServPort_Down += 10;
                 }
                 writeNewConfig_Json();
@@ -508,21 +508,21 @@ namespace PicoGW_UI
             // dud_rdTxEnabled is read-only, so the user cannot change this here.
             if (txEnable)
             {
-                l_rdTxFreqMin.Visible = true; ;
-                l_rdTxFreqMax.Visible = true; ;
-                l_rdTxFreqMinUnit.Visible = true; ;
-                l_rdTxFreqMaxUnit.Visible = true; ;
-                nud_rdTxFreqMin.Visible = true; ;
-                nud_rdTxFreqMax.Visible = true; ;
+                l_rdTxFreqMin.Visible = true;
+                l_rdTxFreqMax.Visible = true;
+                l_rdTxFreqMinUnit.Visible = true;
+                l_rdTxFreqMaxUnit.Visible = true;
+                nud_rdTxFreqMin.Visible = true;
+                nud_rdTxFreqMax.Visible = true;
             }
             else
             {
-                l_rdTxFreqMin.Visible = false; ;
-                l_rdTxFreqMax.Visible = false; ;
-                l_rdTxFreqMinUnit.Visible = false; ;
-                l_rdTxFreqMaxUnit.Visible = false; ;
-                nud_rdTxFreqMin.Visible = false; ;
-                nud_rdTxFreqMax.Visible = false; ;
+                l_rdTxFreqMin.Visible = false;
+                l_rdTxFreqMax.Visible = false;
+                l_rdTxFreqMinUnit.Visible = false;
+                l_rdTxFreqMaxUnit.Visible = false;
+                nud_rdTxFreqMin.Visible = false;
+                nud_rdTxFreqMax.Visible = false;
             }
         }
 

@@ -140,9 +140,9 @@ namespace PicoGW_UI
                                                 e.p["PNPDeviceID"].ToString(),
                                                 e.p["Description"].ToString(),
                                                 e.p["DeviceID"].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[2].ToString(),
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0],
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1],
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[2],
                                                 e.p["Description"].ToString())).ToList();
 
                     if(PicoWrongFirmwareVersion.Count > 0)
@@ -161,14 +161,14 @@ namespace PicoGW_UI
                                                n => n,
                                                p => p["DeviceID"].ToString(),
                                                (n, p) => new { n, p }).Where(e =>
-                                               e.p["PNPDeviceID"].ToString().Contains(VID_ZENDEZA) ? true :
+                                               e.p["PNPDeviceID"].ToString().Contains(VID_ZENDEZA) ||
                                                             e.p["PNPDeviceID"].ToString().Contains(VID_ST)).Select(e => new USBDeviceInfo(
                                                e.p["PNPDeviceID"].ToString(),
                                                e.p["Description"].ToString(),
                                                e.p["DeviceID"].ToString(),
-                                               e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0].ToString(),
-                                               e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1].ToString(),
-                                               e.p["PNPDeviceID"].ToString().Split('\\')[2].ToString(),
+                                               e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0],
+                                               e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1],
+                                               e.p["PNPDeviceID"].ToString().Split('\\')[2],
                                                e.p["Description"].ToString())).ToList();
                 }
                 else
@@ -179,27 +179,23 @@ namespace PicoGW_UI
                                                 n => n,
                                                 p => p["DeviceID"].ToString(),
                                                 (n, p) => new { n, p }).Where(e =>
-                                                e.p["PNPDeviceID"].ToString().Contains(VID_ZENDEZA) ? true :
+                                                e.p["PNPDeviceID"].ToString().Contains(VID_ZENDEZA) ||
                                                             e.p["PNPDeviceID"].ToString().Contains(VID_ST))
                                                     .Select(e => new USBDeviceInfo(
                                                 e.p["PNPDeviceID"].ToString(),
                                                 e.p["Description"].ToString(),
                                                 e.p["DeviceID"].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1].ToString(),
-                                                e.p["PNPDeviceID"].ToString().Split('\\')[2].ToString(),
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[0],
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[1].Split('&')[1],
+                                                e.p["PNPDeviceID"].ToString().Split('\\')[2],
                                                 e.p["Description"].ToString())).ToList();
 
 
                     foreach (var item in picoConnected)
                     {
-                        string nom = "";
-
                         // Overwrites the WMI description the constructor put in Nom. The value is
                         // null when the device has no such property.
-                        nom = item.GetDeviceProperty(item.PnpDeviceID, DEVPROPKEY.DEVPKEY_Device_BusReportedDeviceDesc);
-
-                        item.Nom = nom;
+                        item.Nom = item.GetDeviceProperty(item.PnpDeviceID, DEVPROPKEY.DEVPKEY_Device_BusReportedDeviceDesc);
                     }
 
                     // Null names are dropped. Both sides are lower-cased, so "PICOGW-1" matches.

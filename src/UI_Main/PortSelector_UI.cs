@@ -100,10 +100,8 @@ namespace PicoGW_UI.UI_Main
             // With no selection the dialog stays open and comes back to the front.
             if (this.dgv_COMPort.SelectedCells.Count > 0)
             {
-                DataGridViewRow selectedRow = null;
-
                 int rowindex = dgv_COMPort.SelectedCells[0].RowIndex;
-                selectedRow = dgv_COMPort.Rows[rowindex];
+                DataGridViewRow selectedRow = dgv_COMPort.Rows[rowindex];
 
                 // Cell indices follow the column order the grid generates from the bound
                 // USBDeviceInfo list, so reordering its properties changes which value lands in

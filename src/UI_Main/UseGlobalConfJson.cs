@@ -23,7 +23,7 @@ namespace PicoGW_UI.UI_Main
             InitializeComponent();
             // Single throws unless exactly one radio button's Tag equals the stored setting, so
             // DEFAULT_GLOBAL_JSON must hold one of the Tag paths or "Current".
-            this.Controls.OfType<RadioButton>().ToList().Where(r => r.Tag != null ? r.Tag.ToString() == DEFAULT_GLOBAL_JSON : false).Single().Checked = true;
+            this.Controls.OfType<RadioButton>().Where(r => r.Tag != null && r.Tag.ToString() == DEFAULT_GLOBAL_JSON).Single().Checked = true;
             this.cb_DoNotAskMeAgain.Checked = global::PicoGW_UI.Properties.Settings.Default.GlobalConf_DoNotAskMeAgain;
         }
 
@@ -31,7 +31,7 @@ namespace PicoGW_UI.UI_Main
         {
             // All radio buttons share this form as container, so exactly one is checked;
             // rb_current starts checked.
-            RadioButton rb_checked = this.Controls.OfType<RadioButton>().ToList().Where(r => r.Checked == true).Single();
+            RadioButton rb_checked = this.Controls.OfType<RadioButton>().Where(r => r.Checked).Single();
 
             if (!String.IsNullOrEmpty(rb_checked.Tag.ToString()))
                 USER_GLOBAL_JSON = rb_checked.Tag.ToString();
@@ -48,7 +48,7 @@ namespace PicoGW_UI.UI_Main
                 else
                 {
                     String JSonConfContent;
-                    GlobalConfInfo myDefaultConfig = new GlobalConfInfo();
+                    GlobalConfInfo myDefaultConfig;
 
                     using (StreamReader sr = new StreamReader(DIRECTORY + USER_GLOBAL_JSON))
                     {

@@ -176,8 +176,7 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
             {
                 if (_process_UtilTest != null)
                 {
-                    Process[] TabProcess = Process.GetProcesses();
-                    foreach (Process process in TabProcess) // Get the console client process
+                    foreach (Process process in Process.GetProcesses()) // Get the console client process
                     {
                         if (process.ProcessName == _process_UtilTest.ProcessName)
                         {
@@ -205,8 +204,7 @@ namespace PicoGW_UI.UI_Packet_Tx_Test
 
                 if (_process_PktFwd != null)
                 {
-                    Process[] TabProcess = Process.GetProcesses();
-                    foreach (Process process in TabProcess) // Get the console client process
+                    foreach (Process process in Process.GetProcesses()) // Get the console client process
                     {
                         if (process.ProcessName == _process_PktFwd.ProcessName)
                         {
