@@ -305,7 +305,7 @@ namespace PicoGW_UI
 
         }
 
-        private void AddStatPacketToFile(StatInfo packetList)
+        private void AddStatPacketToFile(StatInfo statPacket)
         {
             var FileDirectory = Path.Combine(directory, "LOG");
             var FileName = "PicoGw_Stats_" + date.ToString("dd-MM-yyyy_HH_mm") + ".csv";
@@ -321,7 +321,7 @@ namespace PicoGW_UI
                 CsvConfig.ItemSeperatorString = Properties.Settings.Default.CsvDelimiter;
                 // A single StatInfo goes through SerializeToString, so the header-stripping logic
                 // below depends on that output having a header line followed by a row.
-                var str_file = CsvSerializer.SerializeToString(packetList);
+                var str_file = CsvSerializer.SerializeToString(statPacket);
                 str_file = str_file.Remove(str_file.LastIndexOf("\r\n"));
 
                 if (CsvStat == null)

@@ -60,15 +60,13 @@ namespace PicoGW_UI
                 // data[0] and data[3] are read before the try, so a datagram shorter than 4 bytes
                 // throws here and observers get no error notification; a non-null empty array also
                 // fails here.
-                var VERSION_INDEX = data[0];
-                var PUSH_DATA_IDENTIFIER_INDEX = data[3];
+                var version = data[0];
+                var pushDataIdentifier = data[3];
                 var GatewayMacAdress = string.Empty;
                 var Json = string.Empty;
 
                 try
                 {
-                    ReceivedPacketInfo _text = new ReceivedPacketInfo();
-
                     if (data[3] == 0)
                     {
                         for (int i = 4; i < 12; i++) GatewayMacAdress += data[i].ToString("X2");
@@ -83,30 +81,30 @@ namespace PicoGW_UI
                     // For any identifier other than 0 or 3, Json stays empty and the deserialized
                     // result is not a packet object, so the property accesses below throw and
                     // observers receive the error Result instead of OnNext.
-                    _text = JsonConvert.DeserializeObject<ReceivedPacketInfo>(Json);
+                    ReceivedPacketInfo packet = JsonConvert.DeserializeObject<ReceivedPacketInfo>(Json);
 
                     //Filling Gateway Specific Info
-                    if (_text._stat != null)
+                    if (packet._stat != null)
                     {
-                        _text._stat.PacketData = Json;
-                        _text._stat.Protocol_version = VERSION_INDEX;
-                        _text._stat.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
-                        _text._stat.GwMacAddress = GatewayMacAdress;
+                        packet._stat.PacketData = Json;
+                        packet._stat.Protocol_version = version;
+                        packet._stat.PushDataIdentifier = pushDataIdentifier;
+                        packet._stat.GwMacAddress = GatewayMacAdress;
                     }
-                    if (_text._txpk != null)
+                    if (packet._txpk != null)
                     {
-                        _text._txpk.PacketData = Json;
-                        _text._txpk.Protocol_version = VERSION_INDEX;
-                        _text._txpk.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
+                        packet._txpk.PacketData = Json;
+                        packet._txpk.Protocol_version = version;
+                        packet._txpk.PushDataIdentifier = pushDataIdentifier;
                     }
                     //Filling Specific Info from rx_pk packet data
-                    if (_text._rxpk != null)
+                    if (packet._rxpk != null)
                     {
-                        foreach (RxpkInfo rxp in _text._rxpk)
+                        foreach (RxpkInfo rxp in packet._rxpk)
                         {
                             rxp.PacketData = Json;
-                            rxp.Protocol_version = VERSION_INDEX;
-                            rxp.PushDataIdentifier = PUSH_DATA_IDENTIFIER_INDEX;
+                            rxp.Protocol_version = version;
+                            rxp.PushDataIdentifier = pushDataIdentifier;
                             rxp.GwMacAddress = GatewayMacAdress;
                             // An invalid base64 _data throws FormatException, which aborts the
                             // whole datagram, so packets earlier in the same rxpk array are not
@@ -138,7 +136,7 @@ namespace PicoGW_UI
                     }
 
                     foreach (var observer in observers)
-                        observer.OnNext(_text);
+                        observer.OnNext(packet);
                 }
                 catch (Exception e)
                 {
